@@ -18,8 +18,7 @@ namespace GZipUI
 
         private void btnExtract_Click(object sender, RoutedEventArgs e)
         {
-            var models = GZipBusiness.Model(textWebsiteRootPath.Text);
-            gridList.ItemsSource = models;
+            gridList.ItemsSource = GZipBusiness.Model(textWebsiteRootPath.Text);
         }
 
         private void btnBrowse_Click(object sender, RoutedEventArgs e)
@@ -31,11 +30,9 @@ namespace GZipUI
                 SelectedPath = textWebsiteRootPath.Text
             };
 
-            var ret = folderBrowserDlg.ShowDialog();
-
             // Fully qualified because inside a Window, DialogResult names the window's own
             // property; cancelling keeps the typed path.
-            if (ret == System.Windows.Forms.DialogResult.OK)
+            if (folderBrowserDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 textWebsiteRootPath.Text = folderBrowserDlg.SelectedPath;
             }
